@@ -271,7 +271,7 @@ namespace Footswitch
 			// adds entry i under value i+1. Item 0 therefore maps to index -1 for
 			// midiOutGetDevCaps, and the 0-based device list starts at combo index 1.
 			uint result = Midi.Info_midiOutGetDevCaps.Get_midiOutGetDevCaps(i);
-			if (result==Midi.MMSYSERR_NOERROR)
+			if (result==(uint)Midi_SructConst.Result.MMSYSERR_NOERROR)
 			{
 				Midi.Get_manufacturer_and_product(Midi.Info_midiOutGetDevCaps.wMid,  Midi.Info_midiOutGetDevCaps.wPid, out _manufacturer, out _product);
 				lstBox_MidiPortInfo.Items.Add("Manufacturer: "+_manufacturer);
@@ -306,7 +306,7 @@ namespace Footswitch
 			for (int i=-1; i < midiCount; i++)
 			{
 				uint result = Midi.Info_midiOutGetDevCaps.Get_midiOutGetDevCaps(i);
-				if (result==Midi.MMSYSERR_NOERROR)
+				if (result==(uint)Midi_SructConst.Result.MMSYSERR_NOERROR)
 				{
 					MyConst.MidiDevice.Add(new BaseLst(Midi.Info_midiOutGetDevCaps.szPname, i+1));
 				}
@@ -1037,7 +1037,7 @@ namespace Footswitch
 			}
 			else
 			{
-				DisplayClickRadiobutton((int)NumberRdoBtn);
+				DisplayClickRadiobutton((byte)NumberRdoBtn);
 				DisplayVisibleClickRadiobutton();
 
 				// A right click shows only the "test all" entry, because there is no grid row to

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Footswitch.Lay_out;
+using Lay_out;
 using Footswitch.Properties;
 
 
