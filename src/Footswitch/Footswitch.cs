@@ -484,8 +484,12 @@ namespace Footswitch
     private void Init()
     {
       profileArrBindingSource.DataSource = MyProfileArr;
-      // The form is hidden before the profiles load, so the tool starts in the tray.
-      Hide();
+      // Bound before any profile is added: Mono raises PositionChanged with no current profile
+      // when a list that already holds one is bound.
+      layoutArrayButtonbindingSource.DataSource = MyProfileArr.ProfArr;
+      // The form is hidden before the profiles load, so the tool starts in the tray. Hide is
+      // posted: a form that hides itself in Load is shown again when Load returns.
+      BeginInvoke(new MethodInvoker(Hide));
       LoadProfile();
       MenuMain.Location = new Point(-34, -6); // Fix sizeImageToolStrip
       ToolTipMy.SetToolTip(App_chkBox, Resources.FirstMainToolTip);
