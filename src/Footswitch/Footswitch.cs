@@ -316,6 +316,9 @@ namespace Footswitch
       {
         Hootkey.RegisterHotKey(this, Rec_, Convert.ToString(Rec_));
       }
+      Joystick joystick = new Joystick(components);
+      joystick.EventNumberBtn += Joystick_EventNumberBtn;
+      joystick.EventMidiVle += Joystick_EventMidiVle;
     }
 
     private void Init_CboKey()
