@@ -181,6 +181,8 @@ namespace Footswitch
 			if (layoutBindBindingSource.Current == null) return;
 			((LayoutBind)layoutBindBindingSource.Current).Delay_val = (ushort)trk.Value;
 			layoutBindBindingSource.ResetCurrentItem();
+			// Mono's ResetCurrentItem leaves the bound controls as they are: the box is set here.
+			grpDelay_tbox.Text = Convert.ToString(trk.Value);
 		}
 
 		/// <summary>
@@ -209,6 +211,7 @@ namespace Footswitch
 				{
 					((LayoutBind)layoutBindBindingSource.Current).Delay_val = Convert.ToUInt16(text_Box.Text);
 					layoutBindBindingSource.ResetCurrentItem();
+					trkTypeDelay.Value = Convert.ToInt32(text_Box.Text); // by hand too, for Mono
 				}
 			}
 		}
@@ -383,6 +386,7 @@ namespace Footswitch
 				{
 					layoutBindBindingSource.RemoveCurrent();
 					layoutBindBindingSource.ResetCurrentItem();
+					Show_Cbo();
 				}
 				if (layoutBindBindingSource.Current == null)
 					DisplayVisible();
@@ -436,6 +440,7 @@ namespace Footswitch
 				layoutBindBindingSource.Position = layoutBindBindingSource.Count - 1;
 				
 				layoutBindBindingSource.ResetCurrentItem();
+				Show_Cbo();
 			}
 		}
 		

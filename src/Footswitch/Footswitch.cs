@@ -371,6 +371,12 @@ namespace Footswitch
       cboProgChValue2.DataSource = MyConst.MyBindTo_MIDI_ProgChValue2_Txt.Clone();
       cboProgChValue2.DisplayMember = "Txt";
       cboProgChValue2.ValueMember = "Id";
+
+      // Filled before a Program Change bind is shown: Mono validates every bound control when
+      // the window closes, and an empty combo cannot give its bind a value.
+      cboProgramm.DataSource = MyConst.MyBindTo_MIDI_PatchNames_0_Txt.Clone();
+      cboProgramm.DisplayMember = "Txt";
+      cboProgramm.ValueMember = "Id";
       #endregion
       GetMidiNumDevs();
     }
@@ -427,7 +433,7 @@ namespace Footswitch
       {
         if (((BaseLst)cbo_MidiPort.Items[i]).Txt == MidiPort)
         {
-          ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).MidiPort = ((BaseLst)cbo_MidiPort.Items[i]).Txt;
+          ((LayoutArrayButton)MyLayoutArrayButton).MidiPort = ((BaseLst)cbo_MidiPort.Items[i]).Txt;
           return;
         }
       }
@@ -435,7 +441,7 @@ namespace Footswitch
       // indexer throws and the user only gets a warning.
       try
       {
-        ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).MidiPort = ((BaseLst)cbo_MidiPort.Items[0]).Txt;
+        ((LayoutArrayButton)MyLayoutArrayButton).MidiPort = ((BaseLst)cbo_MidiPort.Items[0]).Txt;
       }
       catch (Exception)
       {
@@ -446,6 +452,9 @@ namespace Footswitch
     private void MyLayoutArrayButton_PropertyChanged(Object sender, String str)
     {
       LayoutArrayButton mylay = (LayoutArrayButton)sender;
+      // The port and channel combos show the current profile; another profile's change (while
+      // loading) must not move them, or their change would be written into the current one.
+      if (mylay != layoutArrayButtonbindingSource.Current) return;
       switch (str)
       {
         case "NumberChange":
@@ -490,6 +499,11 @@ namespace Footswitch
       // Bound before any profile is added: Mono raises PositionChanged with no current profile
       // when a list that already holds one is bound.
       layoutArrayButtonbindingSource.DataSource = MyProfileArr.ProfArr;
+      // The grids own the shared menu too: Mono gives it its SourceControl, which the menu's
+      // items act on, only when it opens as a control's own menu.
+      tabControl_gridBindTo.ContextMenuStrip = MenuBind;
+      gridAppAuto.ContextMenuStrip = MenuBind;
+      Profilbox_gridLayout.ContextMenuStrip = MenuBind;
       // The form is hidden before the profiles load, so the tool starts in the tray. Hide is
       // posted: a form that hides itself in Load is shown again when Load returns.
       BeginInvoke(new MethodInvoker(Hide));
@@ -693,6 +707,8 @@ namespace Footswitch
 
     private void MyProfileArr_DefProfEvent(Int32? i)
     {
+      // The default profile combo shows the default profile, or none for -1.
+      if (i < cboDefault.Items.Count) cboDefault.SelectedIndex = (Int32) i;
     }
 
     private void MyProfileArr_ActiveProfEvent(Int32? Row)

@@ -405,10 +405,9 @@ namespace Lay_out
                 //Входим в ключи 0 .. i 
                 myRegistry.SubKey = MyConst.BaseKey + "\\" + SubKeyNames[i];
 
-                // Each profile is appended before its fields are filled, so the "Add" handler
-                // records an empty name at this point.
+                // The name and the enable flag are filled before the "Add" handler, which records
+                // the name and looks at the flag; the rest after it, once it has subscribed.
                 ProfArr.Add(new LayoutArrayButton());
-                OnModifyProfileArr("Add", i);
 
                 ProfArr[i].NameProfile = myRegistry.ReadString("Profile name ");
                 if (myRegistry.ReadInt32("Profile Enable ") == 0)
@@ -419,6 +418,7 @@ namespace Lay_out
                 {
                     ProfArr[i].EnableProfile = true;
                 }
+                OnModifyProfileArr("Add", i);
                 ProfArr[i].NumberChange = (byte)myRegistry.ReadInt32("Number Change ");
                 ProfArr[i].MidiPort = myRegistry.ReadString("Midi Port ");
 

@@ -54,7 +54,6 @@ namespace Footswitch.Tests
             first.NameProfile = "Editor";
             first.NumberChange = 3;
             first.MidiPort = "Microsoft MIDI Mapper";
-            first.CloneApp = true;
             first.ButtonArr[0].FirstMain = true;
             first.ButtonArr[0].ApplicArray.Add(new AppStr { ApplicBind = "notepad.exe" });
             first.ButtonArr[0].ApplicArray.Add(new AppStr { ApplicBind = "sleep" });
@@ -66,6 +65,7 @@ namespace Footswitch.Tests
             LayoutArrayButton second = new LayoutArrayButton();
             second.NameProfile = "Synth";
             second.EnableProfile = false;
+            second.CloneApp = true;
             second.ButtonArr[1].ApplicArray.Add(new AppStr { ApplicBind = "synth.exe" });
             second.ButtonArr[1].BindArray.Add(new LayoutBind { BindTo = BIND_TO.BIND_TO_MIDI, MidiMes_message = MIDI_CommandNames.MIDI_KEYON, MidiMes_note = 60, MidiMes_velocity = 100 });
             second.ButtonArr[2].BindArray.Add(new LayoutBind { BindTo = BIND_TO.BIND_TO_MIDI, MidiMes_message = MIDI_CommandNames.MIDI_CtrlChan, MidiMes_Param = 7, MidiMes_Value = 10, MidiMes_Value2 = MyConst.Increment });
