@@ -38,10 +38,16 @@ static int remove_hotkey(unsigned long hwnd, int id)
 
 int RegisterHotKey(void *hwnd, short id, int modifiers, int vk)
 {
-    int n = standin_read_lines("hotkeys", lines), i, m, v;
+    int n = standin_read_lines("hotkeys", lines), i, j, m, v, k;
+    unsigned long h;
     FILE *f;
     for (i = 0; i < n; i++)
         if (sscanf(lines[i], "%*s %*s %d %d", &m, &v) == 2 && m == modifiers && v == vk) return 0;
+    /* This process's hotkeys that are gone from the file (deleted with it) are forgotten. */
+    for (j = 0; j < nmine; j++) {
+        for (i = 0; i < n && !(sscanf(lines[i], "%lu %d", &h, &k) == 2 && h == mine[j].hwnd && k == mine[j].id); i++) {}
+        if (i == n) mine[j--] = mine[--nmine];
+    }
     if (!(f = standin_open("hotkeys", "a")) || nmine == MAXLINES) return 0;
     fprintf(f, "%lu %d %d %d\n", (unsigned long)hwnd, id, modifiers, vk);
     fclose(f);

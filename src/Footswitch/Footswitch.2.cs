@@ -200,8 +200,11 @@ namespace Footswitch
 			}
 			else
 			{
-				// Input is clamped to 0..20000. Digits-only input is ensured by KeyPress, but
-				// pasted text or values beyond Int32 would make Convert throw.
+				// Input is clamped to 0..20000. Typed input is digits only (KeyPress); pasted text
+				// that is no number becomes 0, and digits beyond Int32 become 20000.
+				int delay;
+				if ( !Int32.TryParse(text_Box.Text, out delay) )
+					text_Box.Text = Convert.ToString(Array.TrueForAll(text_Box.Text.ToCharArray(), Char.IsDigit) ? 20000 : 0);
 				if ( Convert.ToInt32(text_Box.Text) > 20000 ) text_Box.Text = Convert.ToString(20000);
 				if ( Convert.ToInt32(text_Box.Text) <= 0 ) text_Box.Text = Convert.ToString(0);
 
@@ -903,9 +906,8 @@ namespace Footswitch
 				MenuBindUp.Enabled = false;
 				MenuBindDown.Enabled = false;
 				
-				// Because Count < 1 and currentRow == 0 cannot both hold, this branch never runs.
-				// The first row of a longer list keeps Down disabled.
-				if ( currentRow == 0 && appStrBindingSource.Count < 1 && currentRow != -1 )
+				// The first row of a longer list can move down.
+				if ( currentRow == 0 && appStrBindingSource.Count > 1 && currentRow != -1 )
 				{
 					MenuBindUp.Enabled = false;
 					MenuBindDown.Enabled = true;

@@ -273,9 +273,9 @@ namespace Footswitch
 
     protected override void WndProc(ref Message m)
     {
-      // A message with this WParam is consumed here and never reaches base.WndProc, so the form
-      // hides to the tray instead of going through default handling.
-      if ((int)m.WParam == 0XF060)
+      // The close command (WM_SYSCOMMAND, SC_CLOSE) is consumed here and never reaches
+      // base.WndProc, so the form hides to the tray instead of closing.
+      if (m.Msg == 0x0112 && (int)m.WParam == 0XF060)
       {
         ShowHideAnimated(this, false); //Hide in the notification area
       }
@@ -523,9 +523,7 @@ namespace Footswitch
       {
         MyProfileArr.Load();
         layoutArrayButtonbindingSource.DataSource = MyProfileArr.ProfArr;
-        // If no profile is active, Value throws on the null, and this ends up in the load-profile
-        // warning below.
-        ClickProfile(MyProfileArr.Active_Profil.Value);
+        ClickProfile(MyProfileArr.Active_Profil);
       }
       catch (Exception)
       {
@@ -585,7 +583,7 @@ namespace Footswitch
           if (MyProfileArr.ProfArr.Count <= 0)
           {
             MyProfileArr.Active_Profil = null;
-            return;
+            break;
           }
           for (Int32 c = i - 1; c >= 0; c--)
           {
@@ -611,13 +609,19 @@ namespace Footswitch
           if (Chk)
             MyProfileArr.Active_Profil = null;
           break;
-        // An insert changes the active profile only when the inserted profile is enabled.
-        // Otherwise the previous active index is left as it is.
+        // An inserted profile gets the same handlers as an added one. It becomes active when it is
+        // enabled; otherwise an active profile at or after i moves down one slot with its profile.
         case "Ins":
+          MyProfileArr.ProfArr[i].MyPropertyChanged += MyLayoutArrayButton_PropertyChanged;
+          MyProfileArr.ProfArr[i].EventEventMidiPortSetOnLoad += Footswitch_EventEventMidiPortSetOnLoad;
           cboDefault.Items.Insert(i, ArrLst[i]);
           if ((Boolean) MyProfileArr.ProfArr[i].EnableProfile)
           {
             MyProfileArr.Active_Profil = i;
+          }
+          else if (MyProfileArr.Active_Profil >= i)
+          {
+            MyProfileArr.Active_Profil += 1;
           }
           break;
         // Entries i and i-1 were swapped. The combo rows are refreshed, and the active profile is

@@ -48,10 +48,12 @@ namespace Footswitch
                 if (!RegisterHotKey(f.Handle, keyId, modKey, (int)keyCode))
                     throw (new Exception("Немогу зарегистрировать гор.клавишу, возможна связка уже есть. Error: " + Marshal.GetLastWin32Error().ToString()));
             }
-            catch (Exception)
+            catch (Exception xc)
             {
-                // Any failure is swallowed here; the caller gets no exception or result.
+                // A failure releases the hotkey and its atom and is shown to the user.
                 UnregisterHotKey(f.Handle, (int)keyId);
+                Hootkey.GlobalDeleteAtom(keyId);
+                MessageBox.Show(xc.Message);
             }
  
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Runtime.InteropServices;
 
@@ -1563,28 +1564,21 @@ namespace Footswitch
             return array;
         }
         /// <summary>
-        /// Maps dwSupport to a label by exact value. Only 1, 2, 3 and 4 give text, and any other
-        /// value, including 0, gives an empty string.
+        /// Lists the labels of the flags set in dwSupport (volume 1, left and right volume 2,
+        /// patch caching 4, midiStreamOut 8), separated by commas; 0 gives an empty string.
         /// </summary>
         static public string Get_Support_device(uint dwSupport)
         {
-            string array = "";
-            switch (dwSupport)
-            {
-                case 1:
-                    array = "Supports patch caching";
-                    break;
-                case 2:
-                    array = "Supports separate left and right volume control";
-                    break;
-                case 3:
-                    array = "Provides direct support for the midiStreamOut function";
-                    break;
-                case 4:
-                    array = "Supports volume control";
-                    break;
-            }
-            return array;
+            List<string> array = new List<string>();
+            if ((dwSupport & 1) != 0)
+                array.Add("Supports volume control");
+            if ((dwSupport & 2) != 0)
+                array.Add("Supports separate left and right volume control");
+            if ((dwSupport & 4) != 0)
+                array.Add("Supports patch caching");
+            if ((dwSupport & 8) != 0)
+                array.Add("Provides direct support for the midiStreamOut function");
+            return String.Join(", ", array);
         }
         /// <summary>
         /// Returns the device count from winmm. Valid output device IDs run from 0 to count minus
@@ -1602,8 +1596,9 @@ namespace Footswitch
             return Midi_API.midiInGetNumDevs();
         }
         /// <summary>
-        /// Opens the device, sends one short message and closes it. Each step runs only if the
-        /// previous one returned 0, and the value returned is the result of the last step that ran.
+        /// Opens the device, sends one short message and closes it. The send runs only if the open
+        /// returned 0, and an opened device is closed whatever the send returned; the value
+        /// returned is the open's error, the send's error, or the close's result.
         /// Because of the pause inside Close, a full successful call takes at least 100 ms.
         /// </summary>
         static public int? SendMidiMsg(int deviceId, byte Command, byte Channel, byte byte2, byte byte3)
@@ -1619,10 +1614,10 @@ namespace Footswitch
                 flag = Midi.MidiOutShortMsg.ShortMsg(flag2);
                 if (flag == 0)
                 {
-                    // Close is reached only when both the open and the send returned 0.
                     flag = Midi.MidiOutClose.Close();
                     return flag;
                 }
+                Midi.MidiOutClose.Close();
                 return flag;
             }
             return flag;

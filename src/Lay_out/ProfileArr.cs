@@ -122,9 +122,10 @@ namespace Lay_out
             ProfArr.RemoveAt(i);
             OnModifyProfileArr("Del", i);
 
-            // Only clears the default when that profile itself was removed; a default above i
-            // keeps its old index.
+            // Clears the default when that profile itself was removed; a default after i moves
+            // up one slot with its profile.
             if (Default_Profil == i) Default_Profil = -1;
+            else if (i < Default_Profil) Default_Profil -= 1;
 
 
             return i - 1;

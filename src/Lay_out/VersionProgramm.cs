@@ -38,13 +38,11 @@ namespace Lay_out
         }
 
         /// <summary>
-        /// Despite its name, it returns true when the base key holds a default value and false
-        /// otherwise.
+        /// Despite its name, it returns true when the base key exists and false otherwise.
         /// </summary>
         public static bool RegistryEmpty()
         {
-            if (!((bool?)Registry.GetValue(myRegistry.BaseRegistryKey.Name + @"\" +
-                                myRegistry.SubKey, "", false)).HasValue)
+            if (myRegistry.BaseRegistryKey.OpenSubKey(myRegistry.SubKey) == null)
                 return false; //Пустой Ключ реестра 
             else
                 return true;
@@ -56,10 +54,21 @@ namespace Lay_out
             // Проверяем совпадает ли версия из реестра с версией программы
             // вообще и нужно ли ее менять
             string versionErr = myRegistry.ReadString("Assembly Version");
-            major_curr = Convert.ToByte(versionErr.Substring(0, 1));
-            minor_curr = Convert.ToByte(versionErr.Substring(2, 1));
-            build_curr = Convert.ToByte(versionErr.Substring(4, 1));
-            revision_curr = Convert.ToByte(versionErr.Substring(6, 1));
+            try
+            {
+                string[] parts = versionErr.Split('.');
+                major_curr = Convert.ToByte(parts[0]);
+                minor_curr = Convert.ToByte(parts[1]);
+                build_curr = Convert.ToByte(parts[2]);
+                revision_curr = Convert.ToByte(parts[3]);
+            }
+            catch (Exception)
+            {
+                major_curr = 0;
+                minor_curr = 0;
+                build_curr = 0;
+                revision_curr = 0;
+            }
             
             // Only an exact string match with the running assembly version is accepted.
             if (versionErr == GetVersionProgramm().ToString())
@@ -83,10 +92,11 @@ namespace Lay_out
             string versionErr = binreader.ReadString();
             try
             {
-                major_curr = Convert.ToByte(versionErr.Substring(0, 1));
-                minor_curr = Convert.ToByte(versionErr.Substring(2, 1));
-                build_curr = Convert.ToByte(versionErr.Substring(4, 1));
-                revision_curr = Convert.ToByte(versionErr.Substring(6, 1));
+                string[] parts = versionErr.Split('.');
+                major_curr = Convert.ToByte(parts[0]);
+                minor_curr = Convert.ToByte(parts[1]);
+                build_curr = Convert.ToByte(parts[2]);
+                revision_curr = Convert.ToByte(parts[3]);
             }
             catch (Exception)
             {

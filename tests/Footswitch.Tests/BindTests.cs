@@ -26,6 +26,11 @@ namespace Footswitch.Tests
                 second.BindArray.Add(new LayoutBind { Comment = "second" });
                 second.ApplicArray.Add(new AppStr { ApplicBind = "second.exe" });
 
+                app.Click("rdobtn_Click", "rdobtn_02_Btn2_Down");
+                DataGridView binds = app.Get<DataGridView>("tabControl_gridBindTo");
+                Assert.Equal(0, binds.Rows.Count);
+                app.Call("tabControl_gridBindTo_KeyUp", binds, new KeyEventArgs(Keys.Down));   // an arrow key in the empty list
+
                 app.Click("rdobtn_Click", "rdobtn_01_Btn1_Up");
                 Assert.Equal(new[] { "second" }, app.Get<DataGridView>("tabControl_gridBindTo").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
                 Assert.Equal(new[] { "second.exe" }, app.Get<DataGridView>("gridAppAuto").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));

@@ -9,8 +9,8 @@ using Lay_out;
 namespace Footswitch.Tests
 {
     /// <summary>
-    /// The program's window as Main starts it, over profiles saved beforehand (with none saved the
-    /// start warns in a message box), with the stand-in's files emptied.
+    /// The program's window as Main starts it, over profiles saved beforehand, with the stand-in's
+    /// files emptied.
     /// </summary>
     internal sealed class FormHarness : IDisposable
     {

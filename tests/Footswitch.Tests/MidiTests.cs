@@ -16,5 +16,12 @@ namespace Footswitch.Tests
             Assert.Equal(new[] { "midiOutOpen 0", "midiOutShortMsg 0x00643C91", "midiOutReset", "midiOutClose" },
                 File.ReadAllLines(TestEntry.StandInFile("log")));
         }
+
+        [Fact]
+        public void EachSupportFlagOfAPortGetsItsLabel()
+        {
+            Assert.Equal("Supports volume control, Supports separate left and right volume control", Midi.Get_Support_device(3));
+            Assert.Equal("Supports patch caching", Midi.Get_Support_device(4));
+        }
     }
 }

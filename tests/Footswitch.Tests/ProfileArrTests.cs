@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using Lay_out;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Footswitch.Tests
@@ -24,6 +25,7 @@ namespace Footswitch.Tests
             TestEntry.ClearRegistry();
             ProfileArr saved = Filled();
             saved.Save();
+            Registry.LocalMachine.CreateSubKey(MyConst.BaseKey).SetValue("", "");   // the key's default value, a string
 
             ProfileArr loaded = new ProfileArr();
             loaded.DefProfEvent += i => { };
@@ -67,6 +69,9 @@ namespace Footswitch.Tests
             Assert.Equal(new object[] { "New", "Empty", "Editor", "Synth" }, profiles._DefProfile.ToArray());
             Assert.Equal(profiles.ProfArr.Select(p => p.NameProfile), profiles._DefProfile.Cast<string>());
 
+            Assert.Equal(-1, profiles.Del(0));           // Empty, Editor, Synth
+            Assert.Equal(2, profiles.Default_Profil);
+            profiles.Ins(0, inserted);
             Assert.Equal(2, profiles.Del(3));
             Assert.Equal(-1, profiles.Default_Profil);
             Assert.Equal(-1, profiles.Del(3));

@@ -67,6 +67,26 @@ namespace Footswitch.Tests
         }
 
         [Fact]
+        public void InsertedProfilesKeepTheActiveOneAndTheirChannelAndTheLastDeletedEmptiesTheTray()
+        {
+            using (FormHarness app = new FormHarness(TestEntry.SampleProfiles()).Open())
+            {
+                app.Profiles.Ins(0, new LayoutArrayButton { NameProfile = "Off", EnableProfile = false });
+                Assert.Equal(1, app.Profiles.Active_Profil);    // still Editor
+                LayoutArrayButton bass = new LayoutArrayButton { NameProfile = "Bass" };
+                app.Profiles.Ins(0, bass);
+                Assert.Equal(0, app.Profiles.Active_Profil);
+                bass.NumberChange = 9;
+                Assert.Equal(9, app.Get<ComboBox>("cbo_MidiChannel").SelectedIndex);
+
+                while (app.Profiles.ProfArr.Count > 0) app.Profiles.Del(0);
+                Assert.Empty(TrayItems(app));
+                ExtDataGridView grid = app.Get<ExtDataGridView>("Profilbox_gridLayout");
+                app.Call("Profilbox_gridLayout_KeyUp", grid, new KeyEventArgs(Keys.Down));   // an arrow key in the empty list
+            }
+        }
+
+        [Fact]
         public void EachDeviceModelShowsItsButtonPanel()
         {
             using (FormHarness app = new FormHarness(TestEntry.SampleProfiles()).Open())

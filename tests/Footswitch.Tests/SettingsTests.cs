@@ -54,6 +54,7 @@ namespace Footswitch.Tests
                 {
                     MyLangauge.Lang = lang;
                     Thread.CurrentThread.CurrentUICulture = new CultureInfo(MyLangauge.LoadLang());
+                    File.Delete(TestEntry.StandInFile("hotkeys"));   // as Windows drops a destroyed window's hotkeys
                     using (Footswitch next = new Footswitch())
                     {
                         Button apply = (Button)next.Controls.Find("btnApply", true)[0];
