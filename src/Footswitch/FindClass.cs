@@ -97,7 +97,7 @@ namespace Footswitch
     /// <summary>
     /// Clicks the left mouse button in a program's window.
     /// </summary>
-    static class FindClassMouseMouse
+    static class FindClassMouse
     {
         private const uint WM_LBUTTONDOWN = 0x0201;
         private const uint WM_LBUTTONUP = 0x0202;

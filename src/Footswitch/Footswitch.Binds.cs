@@ -14,12 +14,12 @@ namespace Footswitch
 		/// <summary>
 		/// Обработчик события по версии девайса.
 		/// </summary>
-		/// <param name="DivVersion">Пришедшая версия.</param>
-		private void MyProfileArr_DivVersionEvent (BaseLst DivVersion)
+		/// <param name="DeviceVersion">Пришедшая версия.</param>
+		private void MyProfileArr_DeviceVersionEvent (BaseLst DeviceVersion)
 		{
 			// Only the low byte of the version Id is tested. The Id values 0x02, 0x04, 0x08, 0x10
 			// and 0x20 each pick a device model, and the combo index follows that order.
-			switch ((byte)DivVersion.Id)
+			switch ((byte)DeviceVersion.Id)
 			{
 				case 0x02:
 					cboDevice.SelectedIndex = 0;
@@ -64,11 +64,11 @@ namespace Footswitch
 					break;
 			}
 			
-			pnlBtnId2.Visible = (byte)DivVersion.Id == 0x02;
+			pnlBtnId2.Visible = (byte)DeviceVersion.Id == 0x02;
 			// Ids 0x04 and 0x08 share the four-button panel and differ only in background image.
-			pnlBtnId4.Visible = (byte)DivVersion.Id == 0x04 | (byte)DivVersion.Id == 0x08;
-			pnlBtnId2_2.Visible = (byte)DivVersion.Id == 0x10;
-			pnlBtnId2_3.Visible = (byte)DivVersion.Id == 0x20;
+			pnlBtnId4.Visible = (byte)DeviceVersion.Id == 0x04 | (byte)DeviceVersion.Id == 0x08;
+			pnlBtnId2_2.Visible = (byte)DeviceVersion.Id == 0x10;
+			pnlBtnId2_3.Visible = (byte)DeviceVersion.Id == 0x20;
 			// Once the panels are set, the first button is shown, whatever button was selected
 			// before.
 			DisplayClickRadiobutton(0);
@@ -103,11 +103,11 @@ namespace Footswitch
 		/// Обработчик события смены языка.
 		/// </summary>
 		/// <param name="Lang">Выбранный язык.</param>
-		private void MyLangauge_EventLangauge (string Lang)
+		private void MyLanguage_EventLanguage (string Lang)
 		{
 			// The language choice is saved before the menus are restyled. A code other than ru-RU
 			// or en-US is still saved but changes no visuals.
-			MyLangauge.SaveLang();
+			MyLanguage.SaveLang();
 			// Выделение жирным для текущего языка
 			Font boldFont = new Font("Tahoma", 8.25f, FontStyle.Bold | FontStyle.Italic);
 			// New font objects are created on every language change.
@@ -277,7 +277,7 @@ namespace Footswitch
 			// adds entry i under value i+1. Item 0 therefore maps to index -1 for
 			// midiOutGetDevCaps, and the 0-based device list starts at combo index 1.
 			uint result = Midi.Info_midiOutGetDevCaps.Get_midiOutGetDevCaps(i);
-			if (result==(uint)Midi_SructConst.Result.MMSYSERR_NOERROR)
+			if (result==(uint)Midi_StructConst.Result.MMSYSERR_NOERROR)
 			{
 				Midi.Get_manufacturer_and_product(Midi.Info_midiOutGetDevCaps.wMid,  Midi.Info_midiOutGetDevCaps.wPid, out _manufacturer, out _product);
 				lstBox_MidiPortInfo.Items.Add("Manufacturer: "+_manufacturer);
@@ -312,7 +312,7 @@ namespace Footswitch
 			for (int i=-1; i < midiCount; i++)
 			{
 				uint result = Midi.Info_midiOutGetDevCaps.Get_midiOutGetDevCaps(i);
-				if (result==(uint)Midi_SructConst.Result.MMSYSERR_NOERROR)
+				if (result==(uint)Midi_StructConst.Result.MMSYSERR_NOERROR)
 				{
 					MyConst.MidiDevice.Add(new BaseLst(Midi.Info_midiOutGetDevCaps.szPname, i+1));
 				}

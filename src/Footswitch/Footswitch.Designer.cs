@@ -1395,7 +1395,7 @@ namespace Footswitch
             this.russianItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             resources.ApplyResources(this.russianItem, "russianItem");
             this.russianItem.Name = "russianItem";
-            this.russianItem.Click += new System.EventHandler(this.Langauge_Click);
+            this.russianItem.Click += new System.EventHandler(this.Language_Click);
             // 
             // englishItem
             // 
@@ -1403,7 +1403,7 @@ namespace Footswitch
             this.englishItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.englishItem.Name = "englishItem";
             resources.ApplyResources(this.englishItem, "englishItem");
-            this.englishItem.Click += new System.EventHandler(this.Langauge_Click);
+            this.englishItem.Click += new System.EventHandler(this.Language_Click);
             // 
             // ToolStripHelp
             // 

@@ -284,7 +284,7 @@ namespace Footswitch
         // The hotkey id in WParam is a global atom. Its name is the Keys string given at
         // registration, so ProbEventMsg receives the same text that RegisterHotKey was called
         // with.
-        ProbEventMsg(Hootkey.GetGlobalGetAtomName((UInt16)(Int32)m.WParam).ToString());
+        ProbEventMsg(Hotkey.GetGlobalGetAtomName((UInt16)(Int32)m.WParam).ToString());
       }
       else
       {
@@ -292,7 +292,7 @@ namespace Footswitch
         // were registered against still exists.
         if (m.Msg == 0X10)
         {
-          Hootkey.UnregisterHotKey(this);
+          Hotkey.UnregisterHotKey(this);
         }
         base.WndProc(ref m);
       }
@@ -305,16 +305,16 @@ namespace Footswitch
       MyProfileArr.DefProfEvent += MyProfileArr_DefProfEvent;
       MyProfileArr.ActiveProfEvent += MyProfileArr_ActiveProfEvent;
       MyProfileArr.AutoSwitchEvent += MyProfileArr_AutoSwitchEvent;
-      MyProfileArr.DivVersionEvent += MyProfileArr_DivVersionEvent;
-      MyLangauge.EventLangauge += MyLangauge_EventLangauge;
-      // The self-assignment only raises EventLangauge, so the controls pick up texts for the
+      MyProfileArr.DeviceVersionEvent += MyProfileArr_DeviceVersionEvent;
+      MyLanguage.EventLanguage += MyLanguage_EventLanguage;
+      // The self-assignment only raises EventLanguage, so the controls pick up texts for the
       // current language at startup.
-      MyLangauge.Lang = MyLangauge.Lang; // rise event to change language
+      MyLanguage.Lang = MyLanguage.Lang; // rise event to change language
       // One global hotkey is registered per FootKeyPress value, and the enum value's string serves
       // as its name. WndProc relies on this when it turns the atom back into text.
       foreach (Keys Rec_ in Enum.GetValues(typeof (MyConst.FootKeyPress)))
       {
-        Hootkey.RegisterHotKey(this, Rec_, Convert.ToString(Rec_));
+        Hotkey.RegisterHotKey(this, Rec_, Convert.ToString(Rec_));
       }
       Joystick joystick = new Joystick(components);
       joystick.EventNumberBtn += Joystick_EventNumberBtn;
@@ -424,7 +424,7 @@ namespace Footswitch
       }
     }
 
-    private void Footswitch_EventEventMidiPortSetOnLoad(Object MyLayoutArrayButton, String MidiPort)
+    private void Footswitch_MidiPortSetOnLoad(Object MyLayoutArrayButton, String MidiPort)
     {
 
       // The stored port name is matched by its display text. When it matches, the same text is
@@ -549,7 +549,7 @@ namespace Footswitch
           if (MyProfileArr.ProfArr[i] != null)
           {
             MyProfileArr.ProfArr[i].MyPropertyChanged += MyLayoutArrayButton_PropertyChanged;
-            MyProfileArr.ProfArr[i].EventEventMidiPortSetOnLoad += Footswitch_EventEventMidiPortSetOnLoad;
+            MyProfileArr.ProfArr[i].MidiPortSetOnLoad += Footswitch_MidiPortSetOnLoad;
           }
           if (DataSrc)
           {
@@ -613,7 +613,7 @@ namespace Footswitch
         // enabled; otherwise an active profile at or after i moves down one slot with its profile.
         case "Ins":
           MyProfileArr.ProfArr[i].MyPropertyChanged += MyLayoutArrayButton_PropertyChanged;
-          MyProfileArr.ProfArr[i].EventEventMidiPortSetOnLoad += Footswitch_EventEventMidiPortSetOnLoad;
+          MyProfileArr.ProfArr[i].MidiPortSetOnLoad += Footswitch_MidiPortSetOnLoad;
           cboDefault.Items.Insert(i, ArrLst[i]);
           if ((Boolean) MyProfileArr.ProfArr[i].EnableProfile)
           {
@@ -718,7 +718,7 @@ namespace Footswitch
     private void MyProfileArr_ActiveProfEvent(Int32? Row)
     {
       // Existing marks are cleared first, so at most one tray item shows the image.
-      ClearImageTextPofileTray();
+      ClearImageTextProfileTray();
       ClickProfile(MyProfileArr.Active_Profil);
       if (MyProfileArr.Active_Profil == null)
       {

@@ -1679,10 +1679,10 @@ namespace Footswitch
             /// </summary>
             static public uint Get_midiOutGetDevCaps(int uDeviceID)
             {
-                Midi_SructConst.MIDIOUTCAPS midiOutCaps;
+                Midi_StructConst.MIDIOUTCAPS midiOutCaps;
                 // The struct size is passed so the API knows how many bytes it may write. It
                 // follows the marshalled layout of MIDIOUTCAPS.
-                uint size = (uint)Marshal.SizeOf(typeof(Midi_SructConst.MIDIOUTCAPS));
+                uint size = (uint)Marshal.SizeOf(typeof(Midi_StructConst.MIDIOUTCAPS));
                 uint hr = Midi_API.midiOutGetDevCaps(uDeviceID, out midiOutCaps, size);
                 // The cached fields are overwritten even when hr is nonzero. Callers should check
                 // the return value before reading the properties.

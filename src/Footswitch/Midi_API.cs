@@ -15,7 +15,7 @@ namespace Footswitch
         public static extern uint midiInGetNumDevs();
 
         [DllImport("winmm.dll")]
-        public static extern uint midiOutGetDevCaps(int uDeviceID, out Midi_SructConst.MIDIOUTCAPS lpMidiOutCaps, uint cbMidiOutCaps);
+        public static extern uint midiOutGetDevCaps(int uDeviceID, out Midi_StructConst.MIDIOUTCAPS lpMidiOutCaps, uint cbMidiOutCaps);
 
         [DllImport("winmm.dll")]
         public static extern int midiOutOpen(out IntPtr lphmo, int uDeviceID, IntPtr dwCallback, IntPtr dwInstance, int dwFlags);
@@ -30,7 +30,7 @@ namespace Footswitch
         public static extern int midiOutClose(IntPtr hmo);
     }
 
-    static class Midi_SructConst
+    static class Midi_StructConst
     {
         [StructLayout(LayoutKind.Sequential)]
         public struct MIDIOUTCAPS

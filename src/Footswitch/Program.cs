@@ -14,7 +14,7 @@ namespace Footswitch
         [STAThread]
         static void Main()
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(MyLangauge.LoadLang());
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(MyLanguage.LoadLang());
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Footswitch());

@@ -15,7 +15,7 @@ namespace Lay_out
         public event EventPropertyChanged MyPropertyChanged;
 
         public delegate void EventMidiPortSetOnLoad(object sender, string MidiPort);
-        public event EventMidiPortSetOnLoad EventEventMidiPortSetOnLoad;
+        public event EventMidiPortSetOnLoad MidiPortSetOnLoad;
 
         private string _NameProfile;
         private bool _EnableProfile;
@@ -85,7 +85,7 @@ namespace Lay_out
 
         /// <summary>
         /// The name of the MIDI output port. The first name set, the loaded one, raises
-        /// EventEventMidiPortSetOnLoad so that it can be matched with the ports found; every
+        /// MidiPortSetOnLoad so that it can be matched with the ports found; every
         /// later one raises MyPropertyChanged.
         /// </summary>
         public string MidiPort
@@ -97,9 +97,9 @@ namespace Lay_out
                 if (!_MidiPortLoaded)
                 {
                     _MidiPortLoaded = true;
-                    if (EventEventMidiPortSetOnLoad != null)
+                    if (MidiPortSetOnLoad != null)
                     {
-                        EventEventMidiPortSetOnLoad(this, value);
+                        MidiPortSetOnLoad(this, value);
                     }
                 }
                 else if (MyPropertyChanged != null)

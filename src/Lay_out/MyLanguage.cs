@@ -4,18 +4,18 @@ using Utilitaires;
 namespace Lay_out
 {
     /// <summary>
-    /// Holds the interface language; setting Lang raises EventLangauge.
+    /// Holds the interface language; setting Lang raises EventLanguage.
     /// </summary>
-    static class MyLangauge
+    static class MyLanguage
     {
         private static ModifyRegistry myRegistry = new ModifyRegistry();
 
         public delegate void EventLang(string Lang);
-        public static event EventLang EventLangauge;
+        public static event EventLang EventLanguage;
 
         public static string _Lang;
 
-        static MyLangauge()
+        static MyLanguage()
         {
             // Runs once on first use and raises the event then, before any handler can be attached
             // from outside.
@@ -28,9 +28,9 @@ namespace Lay_out
             set
             {
                 _Lang = value;
-                if (EventLangauge != null)
+                if (EventLanguage != null)
                 {
-                    EventLangauge(_Lang);
+                    EventLanguage(_Lang);
                 }
             }
         }

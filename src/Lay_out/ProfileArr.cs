@@ -23,15 +23,15 @@ namespace Lay_out
         public delegate void EventAutoSwitch(bool aswitch);
         public event EventAutoSwitch AutoSwitchEvent;
 
-        public delegate void EventDivVersion(BaseLst DivVersion);
-        public event EventDivVersion DivVersionEvent;
+        public delegate void EventDeviceVersion(BaseLst DeviceVersion);
+        public event EventDeviceVersion DeviceVersionEvent;
 
         private Utilitaires.ModifyRegistry myRegistry = new Utilitaires.ModifyRegistry();
 
         private int _Default_Profil;
         private int? _Active_Profil;
         private bool _AutoSwitch;
-        private BaseLst _DivVersion;
+        private BaseLst _DeviceVersion;
 
         public ArrayList _DefProfile;
         public BindingList<LayoutArrayButton> ProfArr;
@@ -43,7 +43,7 @@ namespace Lay_out
             _Default_Profil = -1;
             _AutoSwitch = false;
             _Active_Profil = null;
-            _DivVersion = new BaseLst("FSW-02"
+            _DeviceVersion = new BaseLst("FSW-02"
                                         , Convert.ToByte(MyConst.DeviceId.FSW_02.ToString("D")));
             InitmyRegistry();
         }
@@ -257,15 +257,15 @@ namespace Lay_out
             }
         }
 
-        public BaseLst DivVersion
+        public BaseLst DeviceVersion
         {
-            get { return _DivVersion; }
+            get { return _DeviceVersion; }
             set
             {
-                _DivVersion = value;
-                if (DivVersionEvent != null)
+                _DeviceVersion = value;
+                if (DeviceVersionEvent != null)
                 {
-                    DivVersionEvent(_DivVersion);
+                    DeviceVersionEvent(_DeviceVersion);
                 }
             }
         }
@@ -282,12 +282,12 @@ namespace Lay_out
             // DeleteSubKeyTree.
             myRegistry.BaseRegistryKey = Registry.LocalMachine;
             myRegistry.SubKey = MyConst.BaseKeyMini;
-            myRegistry.Write("Footswitch ID", DivVersion.Id);
+            myRegistry.Write("Footswitch ID", DeviceVersion.Id);
 
             myRegistry.SubKey = MyConst.BaseKey;
             myRegistry.DeleteSubKeyTree();
             myRegistry.Write("Assembly Version", VersionProgramm.GetVersionProgramm().ToString());
-            myRegistry.Write("Footswitch ID", DivVersion.Id);
+            myRegistry.Write("Footswitch ID", DeviceVersion.Id);
             myRegistry.Write("Default_Profil", Default_Profil);
             // A null active profile is stored as the marker value 9999, and Load turns it back
             // into null.
@@ -523,24 +523,24 @@ namespace Lay_out
             switch (str)
             {
                 case "2":
-                    DivVersion = new BaseLst("FSW-02"
+                    DeviceVersion = new BaseLst("FSW-02"
                                                , Convert.ToByte(MyConst.DeviceId.FSW_02.ToString("D")));
                     break;
                 case "4":
-                    DivVersion = new BaseLst("FSW-04"
+                    DeviceVersion = new BaseLst("FSW-04"
                                     , Convert.ToByte(MyConst.DeviceId.FSW_04.ToString("D")));
                     break;
                 case "8":
-                    DivVersion = new BaseLst("FSW-02+1", Convert.ToByte(MyConst.DeviceId.FSW_02_1.ToString("D")));
+                    DeviceVersion = new BaseLst("FSW-02+1", Convert.ToByte(MyConst.DeviceId.FSW_02_1.ToString("D")));
                     break;
                 case "16":
-                    DivVersion = new BaseLst("FSW-02+2", Convert.ToByte(MyConst.DeviceId.FSW_02_2.ToString("D")));
+                    DeviceVersion = new BaseLst("FSW-02+2", Convert.ToByte(MyConst.DeviceId.FSW_02_2.ToString("D")));
                     break;
                 case "32":
-                    DivVersion = new BaseLst("FSW-02+3", Convert.ToByte(MyConst.DeviceId.FSW_02_3.ToString("D")));
+                    DeviceVersion = new BaseLst("FSW-02+3", Convert.ToByte(MyConst.DeviceId.FSW_02_3.ToString("D")));
                     break;
                 default:
-                    DivVersion = new BaseLst("FSW-02"
+                    DeviceVersion = new BaseLst("FSW-02"
                                                     , Convert.ToByte(MyConst.DeviceId.FSW_02.ToString("D")));
                     break;
             }
@@ -570,7 +570,7 @@ namespace Lay_out
             // NumberChange, MidiPort, and per button FirstMain followed by length-prefixed bind
             // and application blocks. Import reads these in the same order.
             binwriter.Write(VersionProgramm.GetVersionProgramm().ToString());// записываем версию программы
-            binwriter.Write((byte)DivVersion.Id);// версия контроллера
+            binwriter.Write((byte)DeviceVersion.Id);// версия контроллера
 
             binwriter.Write(ProfArr.Count);// записываем колличество профилей
             LayoutArrayButton profArr = null;

@@ -15,7 +15,7 @@ namespace Footswitch.Tests
             profiles.Default_Profil = 1;
             profiles.Active_Profil = 2;
             profiles.AutoSwitch = true;
-            profiles.DivVersion = new BaseLst("FSW-02+2", (int)MyConst.DeviceId.FSW_02_2);
+            profiles.DeviceVersion = new BaseLst("FSW-02+2", (int)MyConst.DeviceId.FSW_02_2);
             return profiles;
         }
 
@@ -35,7 +35,7 @@ namespace Footswitch.Tests
             Assert.Equal(1, loaded.Default_Profil);
             Assert.Equal(2, loaded.Active_Profil);
             Assert.True(loaded.AutoSwitch);
-            Assert.Equal((byte)MyConst.DeviceId.FSW_02_2, loaded.DivVersion.Id);
+            Assert.Equal((byte)MyConst.DeviceId.FSW_02_2, loaded.DeviceVersion.Id);
         }
 
         [Fact]

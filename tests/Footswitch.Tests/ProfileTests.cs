@@ -98,7 +98,7 @@ namespace Footswitch.Tests
                 {
                     device.SelectedIndex = model;
                     app.Call("cboDevice_SelectionChangeCommitted", device, System.EventArgs.Empty);
-                    Assert.Equal(((BaseLst)device.SelectedItem).Id, app.Profiles.DivVersion.Id);
+                    Assert.Equal(((BaseLst)device.SelectedItem).Id, app.Profiles.DeviceVersion.Id);
                     Assert.Equal(panels.Select((p, i) => i == shown[model]), panels.Select(p => app.Get<Panel>(p).Visible));
                 }
             }

@@ -41,10 +41,10 @@ namespace Footswitch.Tests
             using (FormHarness app = new FormHarness(TestEntry.SampleProfiles()).Open())
             {
                 app.Get<ToolStripMenuItem>("russianItem").PerformClick();
-                Assert.Equal("ru-RU", MyLangauge.LoadLang());
+                Assert.Equal("ru-RU", MyLanguage.LoadLang());
                 Assert.True(app.Get<ToolStripMenuItem>("russianItem").Font.Bold);
                 app.Get<ToolStripMenuItem>("LangEng").PerformClick();
-                Assert.Equal("en-US", MyLangauge.LoadLang());
+                Assert.Equal("en-US", MyLanguage.LoadLang());
                 Assert.True(app.Get<ToolStripMenuItem>("englishItem").Font.Bold);
             }
             CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
@@ -52,8 +52,8 @@ namespace Footswitch.Tests
             {
                 foreach (string lang in new[] { "en-US", "ru-RU" })
                 {
-                    MyLangauge.Lang = lang;
-                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(MyLangauge.LoadLang());
+                    MyLanguage.Lang = lang;
+                    Thread.CurrentThread.CurrentUICulture = new CultureInfo(MyLanguage.LoadLang());
                     File.Delete(TestEntry.StandInFile("hotkeys"));   // as Windows drops a destroyed window's hotkeys
                     using (Footswitch next = new Footswitch())
                     {

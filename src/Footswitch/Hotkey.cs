@@ -5,7 +5,7 @@ using System.Text;
 
 namespace Footswitch
 {
-    internal static class Hootkey
+    internal static class Hotkey
     {
         static int MOD_ALT = 0x1;
         static int MOD_CONTROL = 0x2;
@@ -43,7 +43,7 @@ namespace Footswitch
                 // The atom doubles as the hotkey id, so the same string must be used for one
                 // combination; the id is kept in a single static, so only the last registered
                 // hotkey can be released later.
-                keyId = Hootkey.GlobalAddAtom(textAtom);
+                keyId = Hotkey.GlobalAddAtom(textAtom);
                 if (keyId == 0) throw (new Exception("Немогу зарегистрировать индефикатор клавиши. Error: " + Marshal.GetLastWin32Error().ToString()));
                 if (!RegisterHotKey(f.Handle, keyId, modKey, (int)keyCode))
                     throw (new Exception("Немогу зарегистрировать гор.клавишу, возможна связка уже есть. Error: " + Marshal.GetLastWin32Error().ToString()));
@@ -52,7 +52,7 @@ namespace Footswitch
             {
                 // A failure releases the hotkey and its atom and is shown to the user.
                 UnregisterHotKey(f.Handle, (int)keyId);
-                Hootkey.GlobalDeleteAtom(keyId);
+                Hotkey.GlobalDeleteAtom(keyId);
                 MessageBox.Show(xc.Message);
             }
  
@@ -76,7 +76,7 @@ namespace Footswitch
                 Func d = () =>
                 {
                     UnregisterHotKey(f.Handle, (int)keyId);
-                    Hootkey.GlobalDeleteAtom(keyId); // Deletes the atom passed (keyId)
+                    Hotkey.GlobalDeleteAtom(keyId); // Deletes the atom passed (keyId)
                 };
                 // Runs on the form's UI thread, because a hotkey can only be unregistered by the
                 // thread that owns the window.
