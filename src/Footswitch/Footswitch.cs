@@ -312,9 +312,9 @@ namespace Footswitch
       MyLanguage.Lang = MyLanguage.Lang; // rise event to change language
       // One global hotkey is registered per FootKeyPress value, and the enum value's string serves
       // as its name. WndProc relies on this when it turns the atom back into text.
-      foreach (Keys Rec_ in Enum.GetValues(typeof (MyConst.FootKeyPress)))
+      foreach (Keys key in Enum.GetValues(typeof (MyConst.FootKeyPress)))
       {
-        Hotkey.RegisterHotKey(this, Rec_, Convert.ToString(Rec_));
+        Hotkey.RegisterHotKey(this, key, Convert.ToString(key));
       }
       Joystick joystick = new Joystick(components);
       joystick.EventNumberBtn += Joystick_EventNumberBtn;

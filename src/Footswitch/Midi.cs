@@ -1536,32 +1536,32 @@ namespace Footswitch
         /// </summary>
         static public string Get_MIDI_output_device(ushort wTechnology)
         {
-            string array = "";
+            string label = "";
             switch (wTechnology)
             {
                 case 1:
-                    array = "MIDI hardware port";
+                    label = "MIDI hardware port";
                     break;
                 case 2:
-                    array = "Synthesizer";
+                    label = "Synthesizer";
                     break;
                 case 3:
-                    array = "Square wave synthesizer";
+                    label = "Square wave synthesizer";
                     break;
                 case 4:
-                    array = "FM synthesizer";
+                    label = "FM synthesizer";
                     break;
                 case 5:
-                    array = "Microsoft MIDI mapper";
+                    label = "Microsoft MIDI mapper";
                     break;
                 case 6:
-                    array = "Hardware wavetable synthesizer";
+                    label = "Hardware wavetable synthesizer";
                     break;
                 case 7:
-                    array = "Software synthesizer";
+                    label = "Software synthesizer";
                     break;
             }
-            return array;
+            return label;
         }
         /// <summary>
         /// Lists the labels of the flags set in dwSupport (volume 1, left and right volume 2,
@@ -1569,16 +1569,16 @@ namespace Footswitch
         /// </summary>
         static public string Get_Support_device(uint dwSupport)
         {
-            List<string> array = new List<string>();
+            List<string> labels = new List<string>();
             if ((dwSupport & 1) != 0)
-                array.Add("Supports volume control");
+                labels.Add("Supports volume control");
             if ((dwSupport & 2) != 0)
-                array.Add("Supports separate left and right volume control");
+                labels.Add("Supports separate left and right volume control");
             if ((dwSupport & 4) != 0)
-                array.Add("Supports patch caching");
+                labels.Add("Supports patch caching");
             if ((dwSupport & 8) != 0)
-                array.Add("Provides direct support for the midiStreamOut function");
-            return String.Join(", ", array);
+                labels.Add("Provides direct support for the midiStreamOut function");
+            return String.Join(", ", labels);
         }
         /// <summary>
         /// Returns the device count from winmm. Valid output device IDs run from 0 to count minus
@@ -1605,22 +1605,22 @@ namespace Footswitch
         {
             // This stores the new handle in MidiOutOpen. ShortMsg and Close read the handle from
             // there, not from a parameter.
-            int? flag = Midi.MidiOutOpen.Open(deviceId);
-            if (flag == 0)
+            int? result = Midi.MidiOutOpen.Open(deviceId);
+            if (result == 0)
             {
                 // Command and Channel are ORed into the status byte, so Command should carry only
                 // the high nibble and Channel only 0 to 15.
-                int flag2 = Midi.FormatedMidiMsg.ConvertToMidiMsg(Command, Channel, byte2, byte3);
-                flag = Midi.MidiOutShortMsg.ShortMsg(flag2);
-                if (flag == 0)
+                int msg = Midi.FormatedMidiMsg.ConvertToMidiMsg(Command, Channel, byte2, byte3);
+                result = Midi.MidiOutShortMsg.ShortMsg(msg);
+                if (result == 0)
                 {
-                    flag = Midi.MidiOutClose.Close();
-                    return flag;
+                    result = Midi.MidiOutClose.Close();
+                    return result;
                 }
                 Midi.MidiOutClose.Close();
-                return flag;
+                return result;
             }
-            return flag;
+            return result;
         }
         /// <summary>
         /// Keeps the fields from the last midiOutGetDevCaps call in static storage. The values stay

@@ -435,28 +435,28 @@ namespace Lay_out
                     if (sub.IndexOf("Button - ") == 0)
                     {
                         //Выделяем память на сам массив
-                        byte[] test = new byte[myRegistry.ReadBinary(sub).Length];
+                        byte[] binary = new byte[myRegistry.ReadBinary(sub).Length];
                         //Копируем его данные из Registry
-                        test = myRegistry.ReadBinary(sub);
+                        binary = myRegistry.ReadBinary(sub);
 
 
-                        ArrayList TitleBinds = new ArrayList();
-                        foreach (byte item in test)
+                        ArrayList byteList = new ArrayList();
+                        foreach (byte item in binary)
                         {
-                            TitleBinds.Add(item);
+                            byteList.Add(item);
                         }
 
                         // Any trailing bytes that do not make up a whole struct are ignored.
                         // Example: 25 bytes with a 12-byte struct gives 2 binds.
-                        Int32 numb = TitleBinds.Count / LayoutBind.GetSizeOf_BIND_STRUCT;
+                        Int32 numb = byteList.Count / LayoutBind.GetSizeOf_BIND_STRUCT;
                         Int32 size = LayoutBind.GetSizeOf_BIND_STRUCT;
-                        byte[] backameb = new byte[size];
+                        byte[] structBytes = new byte[size];
                         for (int z = 0; z < numb; z++)
                         {
-                            // backameb is reused for every entry, so this assumes the LayoutBind
+                            // structBytes is reused for every entry, so this assumes the LayoutBind
                             // constructor copies what it needs rather than holding the buffer.
-                            TitleBinds.CopyTo(z * size, backameb, 0, size);
-                            ProfArr[i].ButtonArr[countButtons].BindArray.Add(new LayoutBind(backameb));
+                            byteList.CopyTo(z * size, structBytes, 0, size);
+                            ProfArr[i].ButtonArr[countButtons].BindArray.Add(new LayoutBind(structBytes));
                         }
 
                         countButtons++;
@@ -464,23 +464,23 @@ namespace Lay_out
                     if (sub.IndexOf("Application - ") == 0)
                     {
                         //Выделяем память на сам массив
-                        byte[] test = new byte[myRegistry.ReadBinary(sub).Length];
+                        byte[] binary = new byte[myRegistry.ReadBinary(sub).Length];
                         //Копируем его данные
-                        test = myRegistry.ReadBinary(sub);
+                        binary = myRegistry.ReadBinary(sub);
 
-                        ArrayList TitleBinds = new ArrayList();
-                        foreach (byte item in test)
+                        ArrayList byteList = new ArrayList();
+                        foreach (byte item in binary)
                         {
-                            TitleBinds.Add(item);
+                            byteList.Add(item);
                         }
 
-                        Int32 numb = TitleBinds.Count / AppStr.GetSizeOf_AppStrStruc;
+                        Int32 numb = byteList.Count / AppStr.GetSizeOf_AppStrStruc;
                         Int32 size = AppStr.GetSizeOf_AppStrStruc;
-                        byte[] backameb = new byte[size];
+                        byte[] structBytes = new byte[size];
                         for (int z = 0; z < numb; z++)
                         {
-                            TitleBinds.CopyTo(z * size, backameb, 0, size);
-                            ProfArr[i].ButtonArr[indexT].ApplicArray.Add(new AppStr(backameb));
+                            byteList.CopyTo(z * size, structBytes, 0, size);
+                            ProfArr[i].ButtonArr[indexT].ApplicArray.Add(new AppStr(structBytes));
                         }
 
                         indexT++;

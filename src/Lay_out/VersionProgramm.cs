@@ -53,10 +53,10 @@ namespace Lay_out
             //Проверка версии при загрузки из Registry 
             // Проверяем совпадает ли версия из реестра с версией программы
             // вообще и нужно ли ее менять
-            string versionErr = myRegistry.ReadString("Assembly Version");
+            string storedVersion = myRegistry.ReadString("Assembly Version");
             try
             {
-                string[] parts = versionErr.Split('.');
+                string[] parts = storedVersion.Split('.');
                 major_curr = Convert.ToByte(parts[0]);
                 minor_curr = Convert.ToByte(parts[1]);
                 build_curr = Convert.ToByte(parts[2]);
@@ -71,7 +71,7 @@ namespace Lay_out
             }
             
             // Only an exact string match with the running assembly version is accepted.
-            if (versionErr == GetVersionProgramm().ToString())
+            if (storedVersion == GetVersionProgramm().ToString())
             {
                 return true;
             }
@@ -89,10 +89,10 @@ namespace Lay_out
             //Проверка версии при загрузки из файла 
             long returnPosition = binreader.BaseStream.Position;
             //Проверяем совпадает ли версия из Import с версией программы вообще и нужно ли ее менять
-            string versionErr = binreader.ReadString();
+            string storedVersion = binreader.ReadString();
             try
             {
-                string[] parts = versionErr.Split('.');
+                string[] parts = storedVersion.Split('.');
                 major_curr = Convert.ToByte(parts[0]);
                 minor_curr = Convert.ToByte(parts[1]);
                 build_curr = Convert.ToByte(parts[2]);
@@ -109,8 +109,8 @@ namespace Lay_out
             // The device byte is consumed so the caller's next read starts at the profile count.
             byte versionId = binreader.ReadByte(); //считываем версию контроллера может использоваться в будущем
 
-            if (versionErr == GetVersionProgramm().ToString() ||
-                versionErr == "1.1.0.0")
+            if (storedVersion == GetVersionProgramm().ToString() ||
+                storedVersion == "1.1.0.0")
             {
                 return true;
             }
