@@ -464,11 +464,10 @@ namespace Footswitch
 		{
 			if (layoutBindBindingSource.Current == null) return;
 			if (layoutBindBindingSource.Position == 0) return;
-			LayoutBind LB = null;
 			// Moving a row means removing it and inserting a clone one place higher. Position and
 			// the grid selection are then set by hand, because RemoveCurrent shifts Current to
 			// another row.
-			LB = (LayoutBind)((LayoutBind)layoutBindBindingSource.Current).Clone();
+			LayoutBind LB = (LayoutBind)((LayoutBind)layoutBindBindingSource.Current).Clone();
 			int posit = layoutBindBindingSource.Position;
 			layoutBindBindingSource.RemoveCurrent();
 			layoutBindBindingSource.Insert(posit - 1, LB.Clone());
@@ -498,8 +497,7 @@ namespace Footswitch
 			// The last row cannot move down. Because of this check, posit+1 is always inside the
 			// list after the removal.
 			if (layoutBindBindingSource.Position == layoutBindBindingSource.Count-1) return;
-			LayoutBind LB = null;
-			LB = (LayoutBind)((LayoutBind)layoutBindBindingSource.Current).Clone();
+			LayoutBind LB = (LayoutBind)((LayoutBind)layoutBindBindingSource.Current).Clone();
 			int posit = layoutBindBindingSource.Position;
 			layoutBindBindingSource.RemoveCurrent();
 			layoutBindBindingSource.Insert(posit + 1, LB.Clone());
@@ -535,7 +533,7 @@ namespace Footswitch
 		{
 			if (layoutBindBindingSource.Current == null) return;
 			if (cboBintTo.SelectedItem == null) return;
-			BIND_TO index = (BIND_TO)((LayoutBind)layoutBindBindingSource.Current).BindTo;
+			BIND_TO index = ((LayoutBind)layoutBindBindingSource.Current).BindTo;
 			// The combo index is set straight from the enum value, so the BIND_TO order must match
 			// the combo item order.
 			cboBintTo.SelectedIndex = (int)index;
@@ -840,8 +838,7 @@ namespace Footswitch
 		{
 			if (appStrBindingSource.Current == null) return;
 			if (appStrBindingSource.Position == 0) return;
-			AppStr AS = null;
-			AS = (AppStr)((AppStr)appStrBindingSource.Current).Clone();
+			AppStr AS = (AppStr)((AppStr)appStrBindingSource.Current).Clone();
 			int posit = appStrBindingSource.Position;
 			appStrBindingSource.RemoveCurrent();
 			appStrBindingSource.Insert(posit - 1, AS.Clone());
@@ -866,8 +863,7 @@ namespace Footswitch
 		{
 			if (appStrBindingSource.Current == null) return;
 			if (appStrBindingSource.Position == appStrBindingSource.Count-1) return;
-			AppStr AS = null;
-			AS = (AppStr)((AppStr)appStrBindingSource.Current).Clone();
+			AppStr AS = (AppStr)((AppStr)appStrBindingSource.Current).Clone();
 			int posit = appStrBindingSource.Position;
 			appStrBindingSource.RemoveCurrent();
 			appStrBindingSource.Insert(posit + 1, AS.Clone());
@@ -992,7 +988,7 @@ namespace Footswitch
 				
 				// The MIDI channel combo index is taken from NumberChange, so the profile value
 				// must be within the combo's item range.
-				cbo_MidiChannel.SelectedIndex = (int)((LayoutArrayButton)layoutArrayButtonbindingSource.Current).NumberChange;
+				cbo_MidiChannel.SelectedIndex = ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).NumberChange;
 				buttonsBindingSource.DataSource = ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).Btn;
 				layoutButtonBindingSource.DataSource = ((LayoutArrayButton)layoutArrayButtonbindingSource.Current).ButtonArr;
 				// The order matters here. The button and layout sources are rebound to the new
@@ -1064,7 +1060,7 @@ namespace Footswitch
 					MenuBindTestBind.Visible = false;
 					MenuBindTestallBind.Visible = true;
 					MenuBindVisible();
-					MenuBind.Show((Control)rdobtn, e.Location);
+					MenuBind.Show(rdobtn, e.Location);
 				}
 
 				if (e.Button == MouseButtons.Left)

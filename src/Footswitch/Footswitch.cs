@@ -557,15 +557,15 @@ namespace Footswitch
             DataSrc = false;
           }
           cboDefault.Items.Add(ArrLst[i]);
-          if ((Boolean)MyProfileArr.ProfArr[i].EnableProfile)
+          if (MyProfileArr.ProfArr[i].EnableProfile)
             MyProfileArr.Active_Profil = i;
           ((DataGridViewTextBoxCellDisable)(Profilbox_gridLayout.Rows[i].Cells[MyConst.CurrentCellTextBox])).Enabled =
-            (bool)MyProfileArr.ProfArr[i].EnableProfile;
+            MyProfileArr.ProfArr[i].EnableProfile;
           // Whatever was set just above, the active profile ends up as the nearest enabled profile
           // at or before the new index i.
           for (Int32 c = i; c >= 0; c--)
           {
-            if ((Boolean) MyProfileArr.ProfArr[c].EnableProfile)
+            if (MyProfileArr.ProfArr[c].EnableProfile)
             {
               MyProfileArr.Active_Profil = c;
               Chk = false;
@@ -587,7 +587,7 @@ namespace Footswitch
           }
           for (Int32 c = i - 1; c >= 0; c--)
           {
-            if ((Boolean) MyProfileArr.ProfArr[c].EnableProfile)
+            if (MyProfileArr.ProfArr[c].EnableProfile)
             {
               MyProfileArr.Active_Profil = c;
               Chk = false;
@@ -598,7 +598,7 @@ namespace Footswitch
           {
             for (Int32 j = i; j < MyProfileArr.ProfArr.Count; j++)
             {
-              if ((Boolean) MyProfileArr.ProfArr[j].EnableProfile)
+              if (MyProfileArr.ProfArr[j].EnableProfile)
               {
                 MyProfileArr.Active_Profil = j;
                 Chk = false;
@@ -615,7 +615,7 @@ namespace Footswitch
           MyProfileArr.ProfArr[i].MyPropertyChanged += MyLayoutArrayButton_PropertyChanged;
           MyProfileArr.ProfArr[i].MidiPortSetOnLoad += Footswitch_MidiPortSetOnLoad;
           cboDefault.Items.Insert(i, ArrLst[i]);
-          if ((Boolean) MyProfileArr.ProfArr[i].EnableProfile)
+          if (MyProfileArr.ProfArr[i].EnableProfile)
           {
             MyProfileArr.Active_Profil = i;
           }
@@ -631,7 +631,7 @@ namespace Footswitch
           cboDefault.Items[i - 1] = ArrLst[i - 1];
           for (Int32 c = i - 1; c >= 0; c--)
           {
-            if ((Boolean) MyProfileArr.ProfArr[c].EnableProfile)
+            if (MyProfileArr.ProfArr[c].EnableProfile)
             {
               MyProfileArr.Active_Profil = c;
               Chk = false;
@@ -642,7 +642,7 @@ namespace Footswitch
           {
             for (Int32 j = i; j < MyProfileArr.ProfArr.Count; j++)
             {
-              if ((Boolean) MyProfileArr.ProfArr[j].EnableProfile)
+              if (MyProfileArr.ProfArr[j].EnableProfile)
               {
                 MyProfileArr.Active_Profil = j;
                 Chk = false;
@@ -660,7 +660,7 @@ namespace Footswitch
           cboDefault.Items[i + 1] = ArrLst[i + 1];
           for (Int32 c = i + 1; c >= 0; c--)
           {
-            if ((Boolean) MyProfileArr.ProfArr[c].EnableProfile)
+            if (MyProfileArr.ProfArr[c].EnableProfile)
             {
               MyProfileArr.Active_Profil = c;
               Chk = false;
@@ -671,7 +671,7 @@ namespace Footswitch
           {
             for (Int32 j = i + 2; j < MyProfileArr.ProfArr.Count; j++)
             {
-              if ((Boolean) MyProfileArr.ProfArr[j].EnableProfile)
+              if (MyProfileArr.ProfArr[j].EnableProfile)
               {
                 MyProfileArr.Active_Profil = j;
                 Chk = false;
@@ -704,7 +704,7 @@ namespace Footswitch
         MenuProfile_forTray.Items[k].DisplayStyle = ToolStripItemDisplayStyle.Text;
         MenuProfile_forTray.Items[k].MouseUp += MenuProfile_forTray_MouseClick;
         MenuProfile_forTray.Items[k].Name = ProfStr + k;
-        MenuProfile_forTray.Items[k].Visible = (Boolean) MyProfileArr.ProfArr[i].EnableProfile;
+        MenuProfile_forTray.Items[k].Visible = MyProfileArr.ProfArr[i].EnableProfile;
         k++;
       }
     }

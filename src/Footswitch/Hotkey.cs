@@ -51,7 +51,7 @@ namespace Footswitch
             catch (Exception xc)
             {
                 // A failure releases the hotkey and its atom and is shown to the user.
-                UnregisterHotKey(f.Handle, (int)keyId);
+                UnregisterHotKey(f.Handle, keyId);
                 Hotkey.GlobalDeleteAtom(keyId);
                 MessageBox.Show(xc.Message);
             }
@@ -75,7 +75,7 @@ namespace Footswitch
             {
                 Func d = () =>
                 {
-                    UnregisterHotKey(f.Handle, (int)keyId);
+                    UnregisterHotKey(f.Handle, keyId);
                     Hotkey.GlobalDeleteAtom(keyId); // Deletes the atom passed (keyId)
                 };
                 // Runs on the form's UI thread, because a hotkey can only be unregistered by the

@@ -1790,8 +1790,7 @@ namespace Footswitch
             {
                 // Data values above 127 are not masked, so their top bit passes straight into the
                 // packed message.
-                int retval = System.Convert.ToInt32(byte3) << 16 | System.Convert.ToInt32(byte2) << 8 | System.Convert.ToInt32(Channel) | System.Convert.ToInt32(Command);
-                return retval;
+                return byte3 << 16 | byte2 << 8 | Channel | Command;
             }
         }
     }

@@ -54,7 +54,7 @@ namespace Lay_out
 
             // The value name ends with a space and must match SaveLang exactly.
             if ((string)Registry.GetValue(myRegistry.BaseRegistryKey.ToString() + @"\" +
-                                myRegistry.SubKey.ToString(), "Langauge ", null) == null)
+                                myRegistry.SubKey, "Langauge ", null) == null)
                 _Lang = "ru-RU";// Если Языка нет устанавливаем по умолчанию
             else
                 _Lang = myRegistry.ReadString("Langauge ");

@@ -44,7 +44,7 @@ namespace Lay_out
             _AutoSwitch = false;
             _Active_Profil = null;
             _DeviceVersion = new BaseLst("FSW-02"
-                                        , Convert.ToByte(MyConst.DeviceId.FSW_02.ToString("D")));
+                                        , (int)MyConst.DeviceId.FSW_02);
             InitmyRegistry();
         }
 
@@ -369,10 +369,6 @@ namespace Lay_out
         /// </summary>
         public void Load()
         {
-            ArrayList lst = new ArrayList();
-            // prof is never used.
-            ProfileArr prof = new ProfileArr();
-
             ProfArr.Clear();
 
             InitmyRegistry();
@@ -434,10 +430,8 @@ namespace Lay_out
                 {
                     if (sub.IndexOf("Button - ") == 0)
                     {
-                        //Выделяем память на сам массив
-                        byte[] binary = new byte[myRegistry.ReadBinary(sub).Length];
                         //Копируем его данные из Registry
-                        binary = myRegistry.ReadBinary(sub);
+                        byte[] binary = myRegistry.ReadBinary(sub);
 
 
                         ArrayList byteList = new ArrayList();
@@ -463,10 +457,8 @@ namespace Lay_out
                     }
                     if (sub.IndexOf("Application - ") == 0)
                     {
-                        //Выделяем память на сам массив
-                        byte[] binary = new byte[myRegistry.ReadBinary(sub).Length];
                         //Копируем его данные
-                        binary = myRegistry.ReadBinary(sub);
+                        byte[] binary = myRegistry.ReadBinary(sub);
 
                         ArrayList byteList = new ArrayList();
                         foreach (byte item in binary)
@@ -524,24 +516,24 @@ namespace Lay_out
             {
                 case "2":
                     DeviceVersion = new BaseLst("FSW-02"
-                                               , Convert.ToByte(MyConst.DeviceId.FSW_02.ToString("D")));
+                                               , (int)MyConst.DeviceId.FSW_02);
                     break;
                 case "4":
                     DeviceVersion = new BaseLst("FSW-04"
-                                    , Convert.ToByte(MyConst.DeviceId.FSW_04.ToString("D")));
+                                    , (int)MyConst.DeviceId.FSW_04);
                     break;
                 case "8":
-                    DeviceVersion = new BaseLst("FSW-02+1", Convert.ToByte(MyConst.DeviceId.FSW_02_1.ToString("D")));
+                    DeviceVersion = new BaseLst("FSW-02+1", (int)MyConst.DeviceId.FSW_02_1);
                     break;
                 case "16":
-                    DeviceVersion = new BaseLst("FSW-02+2", Convert.ToByte(MyConst.DeviceId.FSW_02_2.ToString("D")));
+                    DeviceVersion = new BaseLst("FSW-02+2", (int)MyConst.DeviceId.FSW_02_2);
                     break;
                 case "32":
-                    DeviceVersion = new BaseLst("FSW-02+3", Convert.ToByte(MyConst.DeviceId.FSW_02_3.ToString("D")));
+                    DeviceVersion = new BaseLst("FSW-02+3", (int)MyConst.DeviceId.FSW_02_3);
                     break;
                 default:
                     DeviceVersion = new BaseLst("FSW-02"
-                                                    , Convert.ToByte(MyConst.DeviceId.FSW_02.ToString("D")));
+                                                    , (int)MyConst.DeviceId.FSW_02);
                     break;
             }
 
@@ -570,7 +562,7 @@ namespace Lay_out
             // NumberChange, MidiPort, and per button FirstMain followed by length-prefixed bind
             // and application blocks. Import reads these in the same order.
             binwriter.Write(VersionProgramm.GetVersionProgramm().ToString());// записываем версию программы
-            binwriter.Write((byte)DeviceVersion.Id);// версия контроллера
+            binwriter.Write(DeviceVersion.Id);// версия контроллера
 
             binwriter.Write(ProfArr.Count);// записываем колличество профилей
             LayoutArrayButton profArr = null;
