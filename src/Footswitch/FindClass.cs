@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Windows.Forms;
 
 namespace Footswitch
 {
@@ -85,7 +86,7 @@ namespace Footswitch
             if (hWnd == IntPtr.Zero) return;
             SetForegroundWindow(hWnd);
 
-            byte[] mods = { (byte)(Shift ? 0x10 : 0), (byte)(Ctrl ? 0x11 : 0), (byte)(Alt ? 0x12 : 0) };
+            byte[] mods = { (byte)(Shift ? Keys.ShiftKey : 0), (byte)(Ctrl ? Keys.ControlKey : 0), (byte)(Alt ? Keys.Menu : 0) };
             foreach (byte vk in mods) if (vk != 0) keybd_event(vk, 0, 0, UIntPtr.Zero);
             keybd_event(Code, 0, 0, UIntPtr.Zero);
             keybd_event(Code, 0, KEYEVENTF_KEYUP, UIntPtr.Zero);

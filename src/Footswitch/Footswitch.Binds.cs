@@ -17,35 +17,34 @@ namespace Footswitch
 		/// <param name="DeviceVersion">Пришедшая версия.</param>
 		private void MyProfileArr_DeviceVersionEvent (BaseLst DeviceVersion)
 		{
-			// Only the low byte of the version Id is tested. The Id values 0x02, 0x04, 0x08, 0x10
-			// and 0x20 each pick a device model, and the combo index follows that order.
-			switch ((byte)DeviceVersion.Id)
+			// Each DeviceId picks a device model, and the combo index follows their order.
+			switch ((MyConst.DeviceId)DeviceVersion.Id)
 			{
-				case 0x02:
+				case MyConst.DeviceId.FSW_02:
 					cboDevice.SelectedIndex = 0;
 					panelDevice.BackgroundImage = global::Footswitch.Properties.Resources.fsw02;
 					rdobtn_00_Btn1_Down.Checked = true;
 					break;
 					
-				case 0x04:
+				case MyConst.DeviceId.FSW_04:
 					cboDevice.SelectedIndex = 1;
 					panelDevice.BackgroundImage = global::Footswitch.Properties.Resources.fsw04;
 					rdobtn4_00_Btn1_Down.Checked = true;
 					break;
 					
-				case 0x08:
+				case MyConst.DeviceId.FSW_02_1:
 					cboDevice.SelectedIndex = 2;
 					panelDevice.BackgroundImage = global::Footswitch.Properties.Resources.fsw02_1;
 					rdobtn4_00_Btn1_Down.Checked = true;
 					break;
 					
-				case 0x10:
+				case MyConst.DeviceId.FSW_02_2:
 					cboDevice.SelectedIndex = 3;
 					panelDevice.BackgroundImage = global::Footswitch.Properties.Resources.fsw02_2;
 					rdobtn2_2_00_Btn1_Down.Checked = true;
 					break;
 					
-				case 0x20:
+				case MyConst.DeviceId.FSW_02_3:
 					cboDevice.SelectedIndex = 4;
 					panelDevice.BackgroundImage = global::Footswitch.Properties.Resources.fsw02_3;
 					rdobtn2_3_00_Btn1_Down.Checked = true;
@@ -64,14 +63,14 @@ namespace Footswitch
 					break;
 			}
 			
-			pnlBtnId2.Visible = (byte)DeviceVersion.Id == 0x02;
-			// Ids 0x04 and 0x08 share the four-button panel and differ only in background image.
-			pnlBtnId4.Visible = (byte)DeviceVersion.Id == 0x04 | (byte)DeviceVersion.Id == 0x08;
-			pnlBtnId2_2.Visible = (byte)DeviceVersion.Id == 0x10;
-			pnlBtnId2_3.Visible = (byte)DeviceVersion.Id == 0x20;
+			pnlBtnId2.Visible = DeviceVersion.Id == (byte)MyConst.DeviceId.FSW_02;
+			// FSW-04 and FSW-02+1 share the four-button panel and differ only in background image.
+			pnlBtnId4.Visible = DeviceVersion.Id == (byte)MyConst.DeviceId.FSW_04 | DeviceVersion.Id == (byte)MyConst.DeviceId.FSW_02_1;
+			pnlBtnId2_2.Visible = DeviceVersion.Id == (byte)MyConst.DeviceId.FSW_02_2;
+			pnlBtnId2_3.Visible = DeviceVersion.Id == (byte)MyConst.DeviceId.FSW_02_3;
 			// Once the panels are set, the first button is shown, whatever button was selected
 			// before.
-			DisplayClickRadiobutton(0);
+			DisplayClickRadiobutton(FirstRdoBtn);
 		}
 
 		/// <summary>
@@ -196,7 +195,7 @@ namespace Footswitch
 			// through the range branch below.
 			if (text_Box.Text == "" )
 			{
-				text_Box.Text = Convert.ToString(0);
+				text_Box.Text = Convert.ToString(Delay_tboxmin);
 			}
 			else
 			{
@@ -204,13 +203,13 @@ namespace Footswitch
 				// that is no number becomes 0, and digits beyond Int32 become 20000.
 				int delay;
 				if ( !Int32.TryParse(text_Box.Text, out delay) )
-					text_Box.Text = Convert.ToString(Array.TrueForAll(text_Box.Text.ToCharArray(), Char.IsDigit) ? 20000 : 0);
-				if ( Convert.ToInt32(text_Box.Text) > 20000 ) text_Box.Text = Convert.ToString(20000);
-				if ( Convert.ToInt32(text_Box.Text) <= 0 ) text_Box.Text = Convert.ToString(0);
+					text_Box.Text = Convert.ToString(Array.TrueForAll(text_Box.Text.ToCharArray(), Char.IsDigit) ? Delay_tboxmax : Delay_tboxmin);
+				if ( Convert.ToInt32(text_Box.Text) > Delay_tboxmax ) text_Box.Text = Convert.ToString(Delay_tboxmax);
+				if ( Convert.ToInt32(text_Box.Text) <= Delay_tboxmin ) text_Box.Text = Convert.ToString(Delay_tboxmin);
 
 				// Only values from 1 to 20000 reach the bind, so 0 leaves Delay_val unchanged. The
 				// Int16 conversion holds here because the value is already capped at 20000.
-				if ( Convert.ToInt16(text_Box.Text) > 0 & Convert.ToInt32(text_Box.Text) <= 20000)
+				if ( Convert.ToInt16(text_Box.Text) > Delay_tboxmin & Convert.ToInt32(text_Box.Text) <= Delay_tboxmax)
 				{
 					((LayoutBind)layoutBindBindingSource.Current).Delay_val = Convert.ToUInt16(text_Box.Text);
 					layoutBindBindingSource.ResetCurrentItem();
@@ -698,7 +697,7 @@ namespace Footswitch
 			{
 				// BindTo 0 means "no bind", and test is offered only for a real bind. The Count
 				// check below is always true here, because Current is not null.
-				if ((int)((LayoutBind)layoutBindBindingSource.Current).BindTo != 0x00) // нулевой индекс выбрана <--Нет бинта-->
+				if (((LayoutBind)layoutBindBindingSource.Current).BindTo != BIND_TO.BIND_TO_NEW) // нулевой индекс выбрана <--Нет бинта-->
 				{
 					if (layoutBindBindingSource.Count > 0)
 					{

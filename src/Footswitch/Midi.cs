@@ -1606,13 +1606,13 @@ namespace Footswitch
             // This stores the new handle in MidiOutOpen. ShortMsg and Close read the handle from
             // there, not from a parameter.
             int? result = Midi.MidiOutOpen.Open(deviceId);
-            if (result == 0)
+            if (result == (int)Midi_StructConst.Result.MMSYSERR_NOERROR)
             {
                 // Command and Channel are ORed into the status byte, so Command should carry only
                 // the high nibble and Channel only 0 to 15.
                 int msg = Midi.FormatedMidiMsg.ConvertToMidiMsg(Command, Channel, byte2, byte3);
                 result = Midi.MidiOutShortMsg.ShortMsg(msg);
-                if (result == 0)
+                if (result == (int)Midi_StructConst.Result.MMSYSERR_NOERROR)
                 {
                     result = Midi.MidiOutClose.Close();
                     return result;
